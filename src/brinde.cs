@@ -103,7 +103,7 @@ public class brinde : MonoBehaviour {
 				gameController.animate = true;
 				Amounte.sprite = gameController.barraAzul;
 				Flecha.sprite = gameController.flechaAzul;
-				// The bar restarts at zero so gameController can animate it up to finalPercent.
+				// The bar restarts at zero so animaBarra can animate it up to finalPercent.
 				Amounte.fillAmount = 0;
 			}
 		}

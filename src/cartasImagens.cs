@@ -3,7 +3,7 @@ using UnityEngine;
 
 /// <summary>
 /// Scene component that supplies sprites from the Inspector and fills gameController.cartas with
-/// the card catalogue and the chest sprites.
+/// the card catalogue, the chest sprites and the bar and arrow sprites.
 /// </summary>
 public class cartasImagens : MonoBehaviour {
 
@@ -84,6 +84,11 @@ public class cartasImagens : MonoBehaviour {
 
 	public Sprite smagicalClose;
 	public Sprite smagicalOpen;
+
+	public Sprite barraAzul;
+	public Sprite barraVerde;
+	public Sprite flechaAzul;
+	public Sprite flechaVerde;
 	// Use this for initialization
 
 	void Start () {
@@ -178,6 +183,12 @@ public class cartasImagens : MonoBehaviour {
 
 		gameController.smagicalClose = smagicalClose;
 		gameController.smagicalOpen = smagicalOpen;
+
+		// Bar and arrow sprites for the card tiles and the reveal screens.
+		gameController.barraAzul = barraAzul;
+		gameController.barraVerde = barraVerde;
+		gameController.flechaAzul = flechaAzul;
+		gameController.flechaVerde = flechaVerde;
 
 	}
 	

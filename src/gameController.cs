@@ -203,6 +203,10 @@ public class gameController {
 
 		cartas = new List<carta>();
 
+		rewardBasedVideo = new RewardBasedVideoAd("ca-app-pub-XXXXXXXXXXXXXXXX/REWARDED_VIDEO_AD_UNIT_ID");
+		AdRequest request = new AdRequest.Builder().Build();
+		rewardBasedVideo.LoadAd(request);
+
 		if(!Load()){
 
 		// Default collection; the last ten cards follow the same order Load uses when appending
