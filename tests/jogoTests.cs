@@ -26,8 +26,6 @@ public class jogoTests {
 		gameController.gold = 1145589076;
 		gameController.votou = false;
 		gameController.disabilitaSeta = false;
-		gameController.arenaSelecionada = 8;
-		Time.time = 0;
 		Console.SetOut(saida);
 		motor.inicia(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
 	}
