@@ -80,7 +80,7 @@ public class motor {
 		if(cena == 0){
 			constroiCartas();
 		}
-		foreach(MonoBehaviour m in componentes.Skip(1).ToList()){
+		foreach(MonoBehaviour m in componentes.Skip(1)){
 			chama(m, "Start");
 		}
 	}
@@ -95,8 +95,7 @@ public class motor {
 				continue;
 			}
 			GameObject obj = new GameObject(c.name);
-			obj.AddComponent<Image>();
-			obj.AddComponent<Button>();
+			botao(obj);
 			cartaColecao tile = obj.AddComponent<cartaColecao>();
 			liga(tile);
 			tile.ehRara = c.raridade == 2;
@@ -104,10 +103,7 @@ public class motor {
 			tile.ehLendaria = c.raridade == 4;
 			filho(obj, "Flecha").AddComponent<Image>();
 			filho(obj, "barraAmount").AddComponent<Image>();
-			GameObject botao = filho(obj, "upgradeButton");
-			botao.AddComponent<Image>();
-			botao.AddComponent<Button>();
-			filho(botao, "custo").AddComponent<Text>();
+			filho(botao(filho(obj, "upgradeButton")).gameObject, "custo").AddComponent<Text>();
 			componentes.Add(tile);
 		}
 	}
@@ -122,14 +118,20 @@ public class motor {
 				f.SetValue(m, new Sprite { name = f.Name });
 			} else if(f.FieldType == typeof(GameObject)){
 				f.SetValue(m, filho(m.gameObject, f.Name));
+			} else if(f.FieldType == typeof(Button)){
+				f.SetValue(m, botao(filho(m.gameObject, f.Name)));
 			} else if(typeof(Component).IsAssignableFrom(f.FieldType)){
-				GameObject obj = filho(m.gameObject, f.Name);
-				if(f.FieldType == typeof(Button)){
-					obj.AddComponent<Image>();
-				}
-				f.SetValue(m, obj.AddComponent(f.FieldType));
+				f.SetValue(m, filho(m.gameObject, f.Name).AddComponent(f.FieldType));
 			}
 		}
+	}
+
+	/// <summary>
+	/// A button carries the Image it shows.
+	/// </summary>
+	static Button botao(GameObject obj){
+		obj.AddComponent<Image>();
+		return obj.AddComponent<Button>();
 	}
 
 	static GameObject filho(GameObject pai, string nome){
@@ -193,7 +195,7 @@ public class motor {
 
 	static void quadro(){
 		Time.time += 1f / 30;
-		foreach(MonoBehaviour m in componentes.ToList()){
+		foreach(MonoBehaviour m in componentes){
 			if(m.gameObject.activeInHierarchy){
 				chama(m, "Update");
 			}
