@@ -8,8 +8,8 @@ using System.Reflection;
 
 /// <summary>
 /// Does the engine's part, since Unity and the scene files aren't here: builds each scene's objects
-/// and wires the scripts' fields, calls Start and Update, turns typed commands into button clicks
-/// and loads the level the code asks for. It holds no game logic.
+/// and wires the scripts' fields, calls Start and Update (and OnDestroy when a scene unloads), turns
+/// typed commands into button clicks and loads the level the code asks for. It holds no game logic.
 /// </summary>
 public class motor {
 
@@ -53,6 +53,11 @@ public class motor {
 	}
 
 	public static void carrega(int cena){
+		if(componentes != null){
+			foreach(MonoBehaviour m in componentes){
+				chama(m, "OnDestroy");
+			}
+		}
 		cenaAtual = cena;
 		componentes = new List<MonoBehaviour>();
 		foreach(Type tipo in cenas[cena]){
@@ -89,11 +94,7 @@ public class motor {
 	/// One tile per card of the catalogue, named as the card, as the card menu holds them.
 	/// </summary>
 	static void constroiCartas(){
-		HashSet<string> feitas = new HashSet<string>();
 		foreach(carta c in gameController.cartas){
-			if(!feitas.Add(c.name)){
-				continue;
-			}
 			GameObject obj = new GameObject(c.name);
 			botao(obj);
 			cartaColecao tile = obj.AddComponent<cartaColecao>();

@@ -38,6 +38,7 @@ public class brinde : MonoBehaviour {
 	/// Index of the next entry in deck and quantidade to reveal; also drives the "missing" counter.
 	/// </summary>
 	int count;
+	GoogleMobileAds.Api.BannerView bannerView;
 	public void clicouF(){
 		clicou = true;
 	}
@@ -176,7 +177,7 @@ public class brinde : MonoBehaviour {
 
 		string adId = "ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID";
 
-		GoogleMobileAds.Api.BannerView bannerView = new GoogleMobileAds.Api.BannerView (adId,GoogleMobileAds.Api.AdSize.Banner,GoogleMobileAds.Api.AdPosition.Top);
+		bannerView = new GoogleMobileAds.Api.BannerView (adId,GoogleMobileAds.Api.AdSize.Banner,GoogleMobileAds.Api.AdPosition.Top);
 		// Create an empty ad request.
 		GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
 		// Load the banner with the request.
@@ -184,6 +185,10 @@ public class brinde : MonoBehaviour {
 		bannerView.Show ();
 
 
+		// The last chest's interstitial is released before this chest's replaces it.
+		if (gameController.interstitial != null) {
+			gameController.interstitial.Destroy ();
+		}
 		gameController.interstitial = new GoogleMobileAds.Api.InterstitialAd("ca-app-pub-XXXXXXXXXXXXXXXX/INTERSTITIAL_AD_UNIT_ID");	
 		GoogleMobileAds.Api.AdRequest request2 = new GoogleMobileAds.Api.AdRequest.Builder().Build();
 		gameController.interstitial.LoadAd (request2);
@@ -247,6 +252,11 @@ public class brinde : MonoBehaviour {
 		}
 	}
 	
+	// The banner goes with the scene.
+	void OnDestroy () {
+		bannerView.Destroy ();
+	}
+
 	// Update is called once per frame
 	void Update () {
 	

@@ -83,7 +83,8 @@ public class cartaColecao : MonoBehaviour {
 				c.barraAmount = barraAmount;
 				c.flecha = flecha;
 				// A card that has never been collected is greyed out. The original text colour is
-				// saved once so it can be restored after the card is obtained.
+				// saved once so it can be restored after the card is obtained; a card owned before
+				// its tile was first shown keeps the tile's own colour.
 				if (c.levelInt == 1 && c.quantidadeInt == 0) {
 					Color cor = new Color (80f / 255f, 80f / 255f, 80f / 255f);
 					GetComponent<Button>().image.color = cor;
@@ -95,7 +96,9 @@ public class cartaColecao : MonoBehaviour {
 				} else {
 					Color cor = new Color (1, 1, 1);				
 					GetComponent<Button>().image.color = cor;
-					nivel.color = c.corTexto;
+					if (c.corDefinida) {
+						nivel.color = c.corTexto;
+					}
 				}
 				c.quantidade.text = c.quantidadeInt.ToString () + "/" + c.quantidadeNecessaria.ToString ();
 				c.custo.text = c.custoInt.ToString ();

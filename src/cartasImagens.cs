@@ -93,11 +93,12 @@ public class cartasImagens : MonoBehaviour {
 
 	void Start () {
 
-		// Builds the list first if needed. The cards are added each time Start runs, so loading
-		// this scene again adds the same entries again.
+		// Builds the list first if needed. The list is emptied and filled each time Start runs, so
+		// loading this scene again does not add the same entries twice.
 		if (gameController.cartas == null) {
 			gameController.constroi ();
 		}
+		gameController.cartas.Clear ();
 
 		// Each entry is name, rarity 1..4, sprite and arena. The names must match colecao.nome for
 		// card amounts to be counted.

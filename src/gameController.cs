@@ -136,10 +136,9 @@ public class gameController {
 	{
 	  BinaryFormatter bf1 = new BinaryFormatter();
 	  bf1.Binder = new saveBinder();
-	  FileStream file1 = File.Open(Application.persistentDataPath + "/salvou.gd", FileMode.Open);
-
-	  votou = (bool)bf1.Deserialize(file1);
-	  file1.Close(); 
+	  using(FileStream file1 = File.Open(Application.persistentDataPath + "/salvou.gd", FileMode.Open)){
+		votou = (bool)bf1.Deserialize(file1);
+	  }
 	}
 
 
@@ -147,9 +146,9 @@ public class gameController {
     {
 	  BinaryFormatter bf = new BinaryFormatter();
 	  bf.Binder = new saveBinder();
-	  FileStream file = File.Open(Application.persistentDataPath + "/saveGame.gd", FileMode.Open);
-	  gameSave = (saveClass)bf.Deserialize(file);
-	  file.Close();
+	  using(FileStream file = File.Open(Application.persistentDataPath + "/saveGame.gd", FileMode.Open)){
+		gameSave = (saveClass)bf.Deserialize(file);
+	  }
 	  colecaoDeCartas = colecaoRet(gameSave.colecaoDeCartas);
 	  
 	  // Each flag becomes true when its marker card is found.
@@ -321,7 +320,7 @@ public class gameController {
 	/// <summary>
 	/// Draws qtdDiferente distinct cards and splits totalCartas copies among them. Chances are out
 	/// of 10000. Counts go to quantidade, parallel to the returned list, and the draw repeats while
-	/// the common share comes out negative.
+	/// the common share comes out negative or no common takes it.
 	/// </summary>
 	public static List<carta> sorteiaDeck(int arena, int chanceRara, int chanceEpic, int chanceLegend, int totalCartas, int qtdGuaRare, int qtdGuaEpic, int qtdDiferente){
 		bool anormal = false;
@@ -330,6 +329,8 @@ public class gameController {
 		List<carta> deckAtual = new List<carta>();
 		do{
 			anormal = false;
+			// A new draw starts from an empty deck.
+			deckAtual.Clear();
 			for(int i = 0; i < qtdDiferente; i++){
 				carta cardAtual;
 				do{
@@ -455,10 +456,11 @@ public class gameController {
 				val4--;
 				cartasRestantes -= valoresComuns[i];
 			}
-			// Only the common remainder is checked; a negative value means the higher rarities
-			// used more than totalCartas, so everything is drawn again.
-			if(cartasRestantes < 0){
-				Debug.Log("Quantidade restante < 0");
+			// Only the common remainder is checked. The last common takes it, so a value other than
+			// 0 is left only with no common: copies nobody gets or, when negative, higher rarities
+			// that used more than totalCartas. Either way everything is drawn again.
+			if(cartasRestantes != 0){
+				Debug.Log("Quantidade restante != 0");
 				anormal = true;
 			}
 			if(anormal == false){

@@ -6,6 +6,7 @@ using GoogleMobileAds.Api;
 public class openChest : MonoBehaviour {
 	int arena;
 	int chestType;
+	BannerView bannerView;
 	public Text goldT;
 	public Dropdown dropD;
 
@@ -94,7 +95,7 @@ public class openChest : MonoBehaviour {
 		goldT.text = "" + gameController.gold;
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
-        BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
 
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.
@@ -102,6 +103,11 @@ public class openChest : MonoBehaviour {
         bannerView.Show();
 	}
 	
+	// The banner goes with the scene.
+	void OnDestroy () {
+		bannerView.Destroy ();
+	}
+
 	// Update is called once per frame
 	void Update () {
 	

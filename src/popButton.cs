@@ -6,6 +6,7 @@ using GoogleMobileAds.Api;
 public class popButton : MonoBehaviour {
 
 	public Text goldT;
+	BannerView bannerView;
 
 	/// <summary>
 	/// Gold cost to upgrade from this level. Rarities 0 to 3 have 13, 11, 8 and 5 levels; the cap
@@ -179,7 +180,7 @@ public class popButton : MonoBehaviour {
 		goldT.text = "" + gameController.gold;
 		string adUnitId = "ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX";
 
-        BannerView bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
+        bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Top);
 
         AdRequest request = new AdRequest.Builder().Build();
         // Load the banner with the request.
@@ -187,6 +188,11 @@ public class popButton : MonoBehaviour {
         bannerView.Show();
 	}
 	
+	// The banner goes with the scene.
+	void OnDestroy () {
+		bannerView.Destroy ();
+	}
+
 	// Update is called once per frame
 	void Update () {
 	

@@ -26,6 +26,7 @@ public class jogoTests {
 		gameController.gold = 1145589076;
 		gameController.votou = false;
 		gameController.disabilitaSeta = false;
+		motor.componentes = null;
 		Console.SetOut(saida);
 		motor.inicia(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()));
 	}
@@ -65,6 +66,14 @@ public class jogoTests {
 		}
 		Assert.Equal("1145589076", motor.busca<popButton>().goldT.text);
 		Assert.True(motor.busca<marketClick>().painel.activeSelf);
+
+		// A card owned before its tile was first shown has no saved text colour: the level stays visible.
+		colecao k = carta("Knight");
+		k.quantidadeInt = 1;
+		k.corDefinida = false;
+		k.corTexto = new Color();
+		motor.executa("scene 0");
+		Assert.True(k.level.color.a > 0);
 	}
 
 	[Fact]
@@ -74,6 +83,8 @@ public class jogoTests {
 		Assert.Equal(1, motor.cenaAtual);
 		motor.executa("cardMenu");
 		Assert.False(motor.busca<disableWhenClicked>().gameObject.activeSelf);
+		// Each scene's banner goes away with its scene.
+		Assert.Equal(2, saida.ToString().Split("Banner destroyed: ca-app-pub-XXXXXXXXXXXXXXXX/XXXXXXXXXX").Length - 1);
 	}
 
 	[Fact]
@@ -106,6 +117,10 @@ public class jogoTests {
 		motor.executa("randomCard");
 		Assert.True(salvo());
 		Assert.Equal(1, motor.cenaAtual);
+		Assert.Contains("Banner destroyed: ca-app-pub-XXXXXXXXXXXXXXXX/BANNER_AD_UNIT_ID", saida.ToString());
+		// The next chest's interstitial replaces the last one.
+		motor.executa("wood");
+		Assert.Contains("Interstitial destroyed", saida.ToString());
 	}
 
 	[Fact]
@@ -223,6 +238,12 @@ public class jogoTests {
 					Assert.Contains(deck, c => c.raridade == 3);
 				}
 			}
+		}
+		// A guarantee that takes the only common's slot, as with two rares and one common: the
+		// commons' copies are not lost.
+		for(int i = 0; i < 20; i++){
+			gameController.sorteiaDeck(1, 6000, 0, 0, 20, 0, 1, 3);
+			Assert.Equal(20, gameController.quantidade.Sum());
 		}
 	}
 

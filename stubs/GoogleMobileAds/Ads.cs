@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin: no network and no ad is drawn. An ad counts as loaded
-// once LoadAd was called, and Show writes one line naming the kind of ad and its ad unit.
+// once LoadAd was called; Show and Destroy each write one line naming the kind of ad and its ad unit.
 using System;
 
 namespace GoogleMobileAds.Api {
@@ -42,6 +42,11 @@ namespace GoogleMobileAds.Api {
 			if(carregado){
 				UnityEngine.Debug.Log(tipo + " shown: " + adUnitId);
 			}
+		}
+
+		public void Destroy(){
+			carregado = false;
+			UnityEngine.Debug.Log(tipo + " destroyed: " + adUnitId);
 		}
 	}
 
