@@ -152,20 +152,20 @@ public class gameController {
 	  colecaoDeCartas = colecaoRet(gameSave.colecaoDeCartas);
 	  
 	  // Each flag becomes true when its marker card is found.
-	  bool notFound = false;
-	  bool notFound2 = false;
+	  bool temSparky = false;
+	  bool temBowler = false;
 	  foreach(colecao c in colecaoDeCartas){
 	  	if(c.nome == "Sparky"){
-	  		notFound = true;
+	  		temSparky = true;
 	  	}
 	  	if(c.nome == "Bowler"){
-	  		notFound2 = true;
+	  		temBowler = true;
 	  	}
 	  }
 
 	  // A save without Sparky predates this batch of six cards, so they are appended with default
 	  // values. Only the marker is checked, so a save that holds Sparky is never patched.
-	  if(!notFound){
+	  if(!temSparky){
 	  	colecaoDeCartas.Add(new colecao("Fire Spirits", null, null, null, null,0));
 		colecaoDeCartas.Add(new colecao("Furnace", null, null, null, null,0));
 		colecaoDeCartas.Add(new colecao("Guards", null, null, null, null,0));
@@ -175,7 +175,7 @@ public class gameController {
 	  }
 
 	  // Same for the Bowler batch of four cards.
-	  if(!notFound2){
+	  if(!temBowler){
 	  	colecaoDeCartas.Add(new colecao("Ice Spirit", null, null, null, null,0));
 		colecaoDeCartas.Add(new colecao("Bowler", null, null, null, null,0));
 		colecaoDeCartas.Add(new colecao("Lumberjack", null, null, null, null,0));
@@ -385,8 +385,8 @@ public class gameController {
 				// gives (int)0.4 = 0.
 				int extra = Random.Range(-cartasRestantes / 4, cartasRestantes / 4);
 				if(extra < 0) extra = 0;
-				int extralr = (int) (((float) chanceEpic / 10000f) * extra);
-				cartasRestantesP3 += extralr;
+				int extraPonderado = (int) (((float) chanceEpic / 10000f) * extra);
+				cartasRestantesP3 += extraPonderado;
 			}
 			cartasRestantes -= cartasRestantesP3;
 			int cartasRestantesP2 = qtdGuaRare + (qtdGuaRare > raridade2 ? 0 : raridade2);
@@ -394,25 +394,25 @@ public class gameController {
 				// Same bonus for rares, over a third of what is left after epics.
 				int extra = Random.Range(-cartasRestantes / 3, cartasRestantes / 3);
 				if(extra < 0) extra = 0;
-				int extralr = (int) (((float) chanceRara / 10000f) * extra);
-				cartasRestantesP2 += extralr;
+				int extraPonderado = (int) (((float) chanceRara / 10000f) * extra);
+				cartasRestantesP2 += extraPonderado;
 			}
 			cartasRestantes -= cartasRestantesP2;
 			// Splits a budget over n cards: each card but the last gets 1..(1 + budget - cards
 			// still unassigned), keeping at least one for each later card, and the last takes the
 			// remainder. Example: 10 over 3, the first gets 1..8.
 			int val = raridade4;
-			int[] valoresKarta = new int[raridade4];
+			int[] valoresLendarias = new int[raridade4];
 			for(int i = 0; i < raridade4; i++){
 				int max = 1 + cartasRestantesP4 - (val);
 				if(max < 0) max = 0;
 				if(i == raridade4 - 1){
-					valoresKarta[i] = cartasRestantesP4;
+					valoresLendarias[i] = cartasRestantesP4;
 				}else{
-					valoresKarta[i] = Random.Range(1,1 + max);
+					valoresLendarias[i] = Random.Range(1,1 + max);
 				}
 				val--;
-				cartasRestantesP4 -= valoresKarta[i];
+				cartasRestantesP4 -= valoresLendarias[i];
 			}
 			int val2 = raridade3;
 			int[] valoresEpicas = new int[raridade3];
@@ -465,32 +465,32 @@ public class gameController {
 			}
 			if(anormal == false){
 				int somafinal = 0;
-				int pos1 = 0;
-				int pos2 = 0;
-				int pos3 = 0;
-				int pos4 = 0;
+				int posLendaria = 0;
+				int posEpica = 0;
+				int posRara = 0;
+				int posComum = 0;
 				// Maps per-rarity counts back to deck order, consuming each rarity's array in the
 				// order its cards appear.
 				for(int i = 0; i < deckAtual.Count; i++){
 					switch(deckAtual[i].raridade){
 						case 1:{
-							numeros[i] = valoresComuns[pos4];
-							pos4++;
+							numeros[i] = valoresComuns[posComum];
+							posComum++;
 							break;
 						}
 						case 2:{
-							numeros[i] = valoresRaras[pos3];
-							pos3++;
+							numeros[i] = valoresRaras[posRara];
+							posRara++;
 							break;
 						}
 						case 3:{
-							numeros[i] = valoresEpicas[pos2];
-							pos2++;
+							numeros[i] = valoresEpicas[posEpica];
+							posEpica++;
 							break;
 						}
 						case 4:{
-							numeros[i] = valoresKarta[pos1];
-							pos1++;
+							numeros[i] = valoresLendarias[posLendaria];
+							posLendaria++;
 							break;
 						}
 					}
