@@ -99,7 +99,7 @@ public class brinde : MonoBehaviour {
 					gameController.filled = true;			
 					gameController.finalPercent = 1;
 				} else {	
-					gameController.finalPercent = (float)c.quantidadeInt / (float)c.quantidadeNecessaria;
+					gameController.finalPercent = (float)c.quantidadeInt / c.quantidadeNecessaria;
 				}
 				gameController.animate = true;
 				Amounte.sprite = gameController.barraAzul;
@@ -200,10 +200,8 @@ public class brinde : MonoBehaviour {
 		Flecha.gameObject.SetActive (false);
 		imagem.sprite = gameController.goldCard.imagem;
 		nome.text = gameController.goldCard.name;
-		string rare = "Resource Card";
-		Color cor = new Color (255f / 255f, 180f / 255f, 0);		
-		rarity.text = rare;
-		rarity.color = cor;
+		rarity.text = "Resource Card";
+		rarity.color = new Color (255f / 255f, 180f / 255f, 0);
 		amount.text = gameController.lastOuro.ToString();
 		amount2.text = "x" + gameController.lastOuro;
 		// Before any card is revealed count is 0, so this equals the number of cards in the chest.

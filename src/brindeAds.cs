@@ -38,7 +38,7 @@ public class brindeAds : MonoBehaviour {
 	void showCard(){
 		imagem.sprite = cartaSorteada.imagem;
 		nome.text = cartaSorteada.name;
-		amount2.text = "x" + 1;
+		amount2.text = "x1";
 		amount.text = "1";
 
 		foreach (colecao c in gameController.colecaoDeCartas) {
@@ -49,7 +49,7 @@ public class brindeAds : MonoBehaviour {
 					gameController.filled = true;	
 					gameController.finalPercent = 1;
 				} else {
-					gameController.finalPercent = (float)c.quantidadeInt / (float)c.quantidadeNecessaria;
+					gameController.finalPercent = (float)c.quantidadeInt / c.quantidadeNecessaria;
 				}
 				gameController.animate = true;
 				Amounte.sprite = gameController.barraAzul;

@@ -27,7 +27,7 @@ public class cartaColecao : MonoBehaviour {
 		}
 
 		Button[] buttons = GetComponentsInChildren<Button> ();
-		Image[] imagensN = GetComponentsInChildren<Image> ();
+		Image[] imagens = GetComponentsInChildren<Image> ();
 		Button upgradeButton = null;
 		int raridade = 0;
 		// Keeps the last child button as the upgrade button; custo becomes the text of any button
@@ -43,7 +43,7 @@ public class cartaColecao : MonoBehaviour {
 		}  
 
 		// Arrow and bar images are found by the child object names "Flecha" and "barraAmount".
-		foreach (Image i in imagensN) {
+		foreach (Image i in imagens) {
 			if (i.transform.name == "Flecha") {
 				flecha = i;
 			} else if (i.transform.name == "barraAmount") {
@@ -54,23 +54,17 @@ public class cartaColecao : MonoBehaviour {
 		// Legendary is checked first, so if several flags are set it takes priority. The values
 		// here are 3, 2 and 1, not the 1..4 used by carta.
 		if (ehLendaria) {
-			Color cor = new Color (0, 200f / 255f, 1, 150f / 255f);
-			Color corF = new Color (0, 255f / 255f, 0);		
-			panel.color = cor;
-			nivel.color = corF;
+			panel.color = new Color (0, 200f / 255f, 1, 150f / 255f);
+			nivel.color = new Color (0, 255f / 255f, 0);
 			raridade = 3;
 		} else if (ehEpica) {
-			Color cor = new Color (1, 80f / 255f, 200f / 255f, 150f / 255f);			
-			Color corF = new Color (255f/ 255f, 0,205f / 255f);			
-			panel.color = cor;
-			nivel.color = corF;
+			panel.color = new Color (1, 80f / 255f, 200f / 255f, 150f / 255f);
+			nivel.color = new Color (255f/ 255f, 0,205f / 255f);
 			raridade = 2;
 		} else if (ehRara) {
 				raridade = 1;
-			Color cor = new Color (1, 100f / 255f, 0, 150f / 255f);			
-			Color corF = new Color (255f/ 255f, 190f / 255f, 0);					
-			panel.color = cor;
-			nivel.color = corF;			
+			panel.color = new Color (1, 100f / 255f, 0, 150f / 255f);
+			nivel.color = new Color (255f/ 255f, 190f / 255f, 0);
 		}
 
 		foreach (colecao c in gameController.colecaoDeCartas) {			
@@ -94,8 +88,7 @@ public class cartaColecao : MonoBehaviour {
 					}
 					nivel.color = cor;
 				} else {
-					Color cor = new Color (1, 1, 1);				
-					GetComponent<Button>().image.color = cor;
+					GetComponent<Button>().image.color = new Color (1, 1, 1);
 					if (c.corDefinida) {
 						nivel.color = c.corTexto;
 					}
@@ -113,7 +106,7 @@ public class cartaColecao : MonoBehaviour {
 					} else {
 						c.flecha.sprite = gameController.flechaAzul;
 						c.barraAmount.sprite = gameController.barraAzul;
-						c.barraAmount.fillAmount = (float)c.quantidadeInt / (float)c.quantidadeNecessaria;
+						c.barraAmount.fillAmount = (float)c.quantidadeInt / c.quantidadeNecessaria;
 					}
 				}
 			}

@@ -277,15 +277,13 @@ public class gameController {
 	/// pool, Random.Range(0,0) returns 0 and the index throws.
 	/// </summary>
 	public static carta randomCard(int raridade, int arena){
-		carta card;
 		List<carta> pool = new List<carta>();
 		foreach(carta v in cartas){
 			if(v.raridade == raridade && v.arena <= arena){
 				pool.Add(v);
 			}
 		}
-		card = pool[Random.Range(0,pool.Count)];
-		return card;
+		return pool[Random.Range(0,pool.Count)];
 	}
 
 	/// <summary>
@@ -385,7 +383,7 @@ public class gameController {
 				// gives (int)0.4 = 0.
 				int extra = Random.Range(-cartasRestantes / 4, cartasRestantes / 4);
 				if(extra < 0) extra = 0;
-				int extraPonderado = (int) (((float) chanceEpic / 10000f) * extra);
+				int extraPonderado = (int) ((chanceEpic / 10000f) * extra);
 				cartasRestantesP3 += extraPonderado;
 			}
 			cartasRestantes -= cartasRestantesP3;
@@ -394,7 +392,7 @@ public class gameController {
 				// Same bonus for rares, over a third of what is left after epics.
 				int extra = Random.Range(-cartasRestantes / 3, cartasRestantes / 3);
 				if(extra < 0) extra = 0;
-				int extraPonderado = (int) (((float) chanceRara / 10000f) * extra);
+				int extraPonderado = (int) ((chanceRara / 10000f) * extra);
 				cartasRestantesP2 += extraPonderado;
 			}
 			cartasRestantes -= cartasRestantesP2;
