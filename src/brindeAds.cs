@@ -26,7 +26,7 @@ public class brindeAds : MonoBehaviour {
 			// Cleared only when the video was actually shown.
 			gameController.requestReward = false;
 		}
-		// Draws the bonus card with gameController.randomCard using the arguments 4 and 8.
+		// The bonus card is a legendary (rarity 4) from any arena up to 8, the highest in the catalogue.
 		cartaSorteada = gameController.randomCard (4, 8);
 		showCard ();
 	}
