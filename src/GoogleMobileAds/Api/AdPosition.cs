@@ -1,15 +1,10 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     // Specifies the position where the banner view will be drawn on the screen.
     public enum AdPosition
     {
         /// <summary>
-        /// openChest and popButton both place their banners at Top.
+        /// openChest, popButton and brinde all place their banners at Top.
         /// </summary>
         Top,
         Bottom,

@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     // Specifies the gender of the user.

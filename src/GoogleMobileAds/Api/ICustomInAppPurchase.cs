@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     // Defines an IAP product the user can purchase via a publisher app.  When

@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     // Handles custom IAP triggered by loaded ads.

@@ -1,8 +1,3 @@
-#region
-
-
-#endregion
-
 namespace GoogleMobileAds.Api
 {
     // Handles IAP triggered by ads without a custom product defined. Invoked
